@@ -165,7 +165,29 @@ namespace AgApp.FolderTreeServiceReference1 {
 
         private System.EventHandler<System.ComponentModel.AsyncCompletedEventArgs> CloseCompleted1;
         
-        public FolderTreeServiceClient() {
+        public FolderTreeServiceClient() : 
+                base(FolderTreeServiceClient.GetDefaultBinding(), FolderTreeServiceClient.GetDefaultEndpointAddress()) {
+        }
+        
+        /// <summary>
+        /// This contract's endpoint in ServiceReferences.ClientConfig, embedded in this assembly.
+        /// </summary>
+        private static System.Xml.Linq.XElement GetDefaultEndpoint() {
+            using (System.IO.Stream config = typeof(FolderTreeServiceClient).Assembly.GetManifestResourceStream("ServiceReferences.ClientConfig")) {
+                return System.Linq.Enumerable.First(System.Xml.Linq.XElement.Load(config).Descendants("endpoint"), endpoint => ((string)(endpoint.Attribute("contract"))) == "FolderTreeServiceReference1.IFolderTreeService");
+            }
+        }
+        
+        private static System.ServiceModel.Channels.Binding GetDefaultBinding() {
+            System.Xml.Linq.XElement endpoint = FolderTreeServiceClient.GetDefaultEndpoint();
+            System.Xml.Linq.XElement binding = System.Linq.Enumerable.First(System.Linq.Enumerable.Last(endpoint.Ancestors()).Descendants("binding"), element => ((string)(element.Attribute("name"))) == ((string)(endpoint.Attribute("bindingConfiguration"))));
+            return new System.ServiceModel.BasicHttpBinding() {
+                    MaxBufferSize = ((int)(binding.Attribute("maxBufferSize"))),
+                    MaxReceivedMessageSize = ((long)(binding.Attribute("maxReceivedMessageSize")))};
+        }
+        
+        private static System.ServiceModel.EndpointAddress GetDefaultEndpointAddress() {
+            return new System.ServiceModel.EndpointAddress(((string)(FolderTreeServiceClient.GetDefaultEndpoint().Attribute("address"))));
         }
         
         public FolderTreeServiceClient(string endpointConfigurationName) : 
