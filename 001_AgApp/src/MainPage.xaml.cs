@@ -27,17 +27,19 @@ namespace AgApp
 
         void webService_GetRootFolderContentCompleted(object sender, FolderTreeServiceReference1.GetRootFolderContentCompletedEventArgs e)
         {
-            // Clearing first makes repeated clicks replace the root list instead of appending to
-            // it.
-            myFolders.Clear();
-            // Reading Result rethrows any error from the call before anything is added.
-            foreach (var item in e.Result)
-            {
-                myFolders.Add(item);
-            }
             var service = sender as FolderTreeServiceClient;
             if (service != null)
                 service.CloseAsync();
+            // Reading Result rethrows any error from the call before the list is cleared, so a
+            // failed call keeps the folders shown.
+            var folders = e.Result;
+            // Clearing first makes repeated clicks replace the root list instead of appending to
+            // it.
+            myFolders.Clear();
+            foreach (var item in folders)
+            {
+                myFolders.Add(item);
+            }
         }
         private void myTreeView_LoadOnDemand(object sender, Telerik.Windows.RadRoutedEventArgs e)
         {
@@ -55,6 +57,9 @@ namespace AgApp
 
         void webService_GetFolderContentCompleted(object sender, FolderTreeServiceReference1.GetFolderContentCompletedEventArgs e)
         {
+            var service = sender as FolderTreeServiceClient;
+            if (service != null)
+                service.CloseAsync();
             var folder = e.UserState as MyFolder;
             if (folder != null)
             {
@@ -64,9 +69,6 @@ namespace AgApp
                     // children as they are added.
                     folder.Folders.Add(item);
                 }
-                var service = sender as FolderTreeServiceClient;
-                if (service != null)
-                    service.CloseAsync();
             }
         }
 

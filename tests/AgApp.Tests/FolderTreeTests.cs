@@ -30,10 +30,15 @@ namespace AgApp.Tests
   public class UnhandledErrorTests
   {
     [Fact]
-    public void ServiceDownIsReportedToThePageAndTheAppKeepsRunning()
+    public void ServiceDownIsReportedToThePageAndTheAppKeepsRunningWithItsFolders()
     {
       Client.Show(() => NavigationHelper.Navigate(new MainPage()));
+      using (new ServiceFixture())
+      {
+        Client.Host.Run("click myButton");
+      }
       string screen = Client.Host.Run("click myButton");
+      Assert.Contains("+ Main Folder .3", screen);
       Assert.Contains("page: eval throw new Error(\"Unhandled Error in Silverlight 2 Application An exception occurred during the operation", screen);
       Assert.Contains("webService_GetRootFolderContentCompleted", screen);
       Assert.False(Client.Host.Stopped);
