@@ -39,7 +39,7 @@ namespace AgApp.Tests
       {
         root = Path.GetDirectoryName(root);
       }
-      string exe = Path.Combine(root, "002_AgAppWeb/src/bin", Path.GetFileName(bin), "net48/AgAppWeb.exe");
+      string exe = Path.Combine(root, "AgApp.Web/bin", Path.GetFileName(bin), "net48/AgAppWeb.exe");
       service = Process.Start(new ProcessStartInfo("mono", exe) { RedirectStandardOutput = true });
       string line = service.StandardOutput.ReadLine();
       Assert.StartsWith("FolderTreeService at http://localhost:", line);
